@@ -1,0 +1,40 @@
+using LibraryCore.Models;
+using LibraryCore.DB;
+using Wrapper.Core;
+using LibraryCore;
+
+namespace _628ea7faf25055216e6c76e84e5b939ddbdb4c6b.Wrapper.Content
+{
+    /// <summary>
+    /// Single-instance content with a frequency range of 1 to 220.
+    /// </summary>
+    public class IxdaTix3921Content : ContentDCXO
+    {
+        private static IBehaviour _instance = null;
+
+        private IxdaTix3921Content()
+            : base()
+        {
+            int min = 1;
+            int max = 220;
+            Family = "IxdaTix3921";
+            Min = min;
+            Max = max;
+            LenghtAfterDot = 6;
+            Initialize();
+        }
+
+        /// <summary>
+        /// This lazy singleton has no locking, so it assumes it is only called from one thread.
+        /// </summary>
+        public static IBehaviour GetObjectInstance()
+        {
+            if (_instance == null)
+            {
+                _instance = new IxdaTix3921Content();
+            }
+
+            return _instance;
+        }
+    }
+}
