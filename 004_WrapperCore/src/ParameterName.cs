@@ -26,6 +26,8 @@ namespace Wrapper.Core
         SpreadOption = 15,
         DeviceAddress = 16,
         SignallingType = 17,
-        DriveStrength = 18
+        DriveStrength = 18,
+        FrequencySelect = 19,
+        SpreadType = 20
     }
 }

@@ -49,172 +49,172 @@ internal partial class Module1
     [FixedAddressValueType()]
     internal static int pa;
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcp90", CallingConvention = CallingConvention.ThisCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern std.j* aia(std.j* p0, std.j* p1);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcp90", CallingConvention = CallingConvention.ThisCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern void aib(std.j* p0);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcp90", CallingConvention = CallingConvention.ThisCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern sbyte* aic(std.j* p0);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern int __CxxQueryExceptionSize();
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern int __CxxDetectRethrow(void* p0);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("kernel32", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern HINSTANCE__* LoadLibraryA(sbyte* p0);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern void __CxxUnregisterExceptionObject(void* p0, int p1);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern void delete(void* p0);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern int __CxxExceptionFilter(void* p0, void* p1, int p2, void* p3);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern void aid(void* p0);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern int __CxxRegisterExceptionObject(void* p0, void* p1);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("kernel32", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern int FreeLibrary(HINSTANCE__* p0);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcrt", CallingConvention = CallingConvention.ThisCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern std.exception* aie(std.exception* p0, std.exception* p1);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcrt", CallingConvention = CallingConvention.ThisCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern void aif(std.exception* p0);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcp90", CallingConvention = CallingConvention.ThisCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern std.j* aia(std.j* p0, sbyte* p1);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcp90", CallingConvention = CallingConvention.ThisCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern std.j* aig(std.j* p0, std.j* p1);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcp90", CallingConvention = CallingConvention.ThisCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern std.j* aih(std.j* p0, sbyte p1);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern void* @new(uint p0);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("kernel32", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern void* LocalFree(void* p0);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("kernel32", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern int CloseHandle(void* p0);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("setupapi", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern int SetupDiEnumDeviceInterfaces(void* p0, _SP_DEVINFO_DATA* p1, _GUID* p2, uint p3, _SP_DEVICE_INTERFACE_DATA* p4);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("setupapi", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern int SetupDiGetDeviceInterfaceDetailA(void* p0, _SP_DEVICE_INTERFACE_DATA* p1, _SP_DEVICE_INTERFACE_DETAIL_DATA_A* p2, uint p3, uint* p4, _SP_DEVINFO_DATA* p5);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcrt", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("kernel32", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern void* LocalAlloc(uint p0, uint p1);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("kernel32", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern uint GetLastError();
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("kernel32", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern int FlushFileBuffers(void* p0);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern void* memset(void* p0, int p1, uint p2);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("kernel32", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern int ReadFile(void* p0, void* p1, uint p2, uint* p3, _OVERLAPPED* p4);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern void _invalid_parameter_noinfo();
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("setupapi", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern int SetupDiEnumDeviceInfo(void* p0, uint p1, _SP_DEVINFO_DATA* p2);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("setupapi", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern int SetupDiDestroyDeviceInfoList(void* p0);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("kernel32", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern int WriteFile(void* p0, void* p1, uint p2, uint* p3, _OVERLAPPED* p4);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("hid", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern byte HidD_GetSerialNumberString(void* p0, void* p1, uint p2);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("setupapi", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern void* SetupDiGetClassDevsA(_GUID* p0, sbyte* p1, HWND__* p2, uint p3);
@@ -223,280 +223,280 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern void* aii(uint p0);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcrt", CallingConvention = CallingConvention.ThisCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern std.exception* aie(std.exception* p0, sbyte** p1);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcrt", CallingConvention = CallingConvention.ThisCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern std.exception* aie(std.exception* p0);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     [return: MarshalAs(UnmanagedType.U1)]
     public static unsafe extern bool aij(std.j* p0, std.j* p1);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("kernel32", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern void* CreateFileA(sbyte* p0, uint p1, uint p2, _SECURITY_ATTRIBUTES* p3, uint p4, uint p5, void* p6);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern void* memcpy(void* p0, void* p1, uint p2);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("kernel32", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern void DeleteCriticalSection(_RTL_CRITICAL_SECTION* p0);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("kernel32", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern void EnterCriticalSection(_RTL_CRITICAL_SECTION* p0);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("kernel32", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern void LeaveCriticalSection(_RTL_CRITICAL_SECTION* p0);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("kernel32", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern void InitializeCriticalSection(_RTL_CRITICAL_SECTION* p0);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcp90", CallingConvention = CallingConvention.ThisCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern std.j* aig(std.j* p0, sbyte* p1);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     [return: MarshalAs(UnmanagedType.U1)]
     public static unsafe extern bool aij(std.j* p0, sbyte* p1);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern int memmove_s(void* p0, uint p1, void* p2, uint p3);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcp90", CallingConvention = CallingConvention.ThisCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern std.j* aia(std.j* p0);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcp90", CallingConvention = CallingConvention.ThisCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern uint aik(std.j* p0);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcp90", CallingConvention = CallingConvention.ThisCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern uint ail(std.j* p0);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcp90", CallingConvention = CallingConvention.ThisCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern uint aim(std.j* p0, std.j* p1, uint p2);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcp90", CallingConvention = CallingConvention.ThisCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern uint ain(std.j* p0, sbyte p1, uint p2);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcp90", CallingConvention = CallingConvention.ThisCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern std.j* aio(std.j* p0, std.j* p1, uint p2, uint p3);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcp90", CallingConvention = CallingConvention.ThisCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern void aip(std.j* p0, std.j* p1);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern int strcmp(sbyte* p0, sbyte* p1);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern uint strlen(sbyte* p0);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("winusb", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern int WinUsb_Free(void* p0);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("kernel32", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern void Sleep(uint p0);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern int memcmp(void* p0, void* p1, uint p2);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern std.j* aiq(std.j* p0, sbyte* p1, std.j* p2);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcp90", CallingConvention = CallingConvention.ThisCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     [return: MarshalAs(UnmanagedType.U1)]
     public static unsafe extern bool air(std.ios_base* p0);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcp90", CallingConvention = CallingConvention.ThisCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern void ais(std.u* p0);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcp90", CallingConvention = CallingConvention.ThisCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern std.v* ait(std.j* p0, std.v* p1);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcp90", CallingConvention = CallingConvention.ThisCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern std.v* aiu(std.j* p0, std.v* p1);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcp90", CallingConvention = CallingConvention.ThisCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern int aiv(std.s* p0);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcp90", CallingConvention = CallingConvention.ThisCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern std.u* aiw(std.u* p0, sbyte* p1, int p2, int p3, int p4);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcp90", CallingConvention = CallingConvention.ThisCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern sbyte* aix(std.j* p0);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcp90", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern std.s* aiy(std.s* p0, std.j* p1);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcp90", CallingConvention = CallingConvention.ThisCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern int aiz(std.j* p0, std.j* p1);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("kernel32", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern uint ResumeThread(void* p0);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("user32", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern int DestroyWindow(HWND__* p0);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("user32", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern int GetMessageA(tagMSG* p0, HWND__* p1, uint p2, uint p3);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("user32", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern ushort RegisterClassExA(tagWNDCLASSEXA* p0);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("kernel32", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern HINSTANCE__* GetModuleHandleA(sbyte* p0);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("user32", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern HICON__* LoadIconA(HINSTANCE__* p0, sbyte* p1);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("user32", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern int TranslateMessage(tagMSG* p0);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("user32", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern int MessageBoxA(HWND__* p0, sbyte* p1, sbyte* p2, uint p3);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("user32", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern int UnregisterClassA(sbyte* p0, HINSTANCE__* p1);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("user32", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern HWND__* CreateWindowExA(uint p0, sbyte* p1, sbyte* p2, uint p3, int p4, int p5, int p6, int p7, HWND__* p8, HMENU__* p9, HINSTANCE__* p10, void* p11);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern void _endthreadex(uint p0);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("user32", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern int ShowWindow(HWND__* p0, int p1);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("user32", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern int DispatchMessageA(tagMSG* p0);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("user32", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern int UpdateWindow(HWND__* p0);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("user32", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern int UnregisterDeviceNotification(void* p0);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("user32", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern HICON__* LoadCursorA(HINSTANCE__* p0, sbyte* p1);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("user32", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern void* RegisterDeviceNotificationA(void* p0, void* p1, uint p2);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("winusb", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern int WinUsb_ControlTransfer(void* p0, _WINUSB_SETUP_PACKET p1, byte* p2, uint p3, uint* p4, _OVERLAPPED* p5);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("winusb", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern int WinUsb_Initialize(void* p0, void** p1);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcp90", CallingConvention = CallingConvention.ThisCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern sbyte* aja(std.j* p0, uint p1);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern int toupper(int p0);
@@ -505,7 +505,7 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern void* _getFiberPtrId();
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern void _amsg_exit(int p0);
@@ -514,57 +514,57 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity()]
     public static extern void __security_init_cookie();
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcm90", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern void ajb(string p0, System.Exception p1);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcm90", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern void ajb(string p0);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcm90", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern void ajc();
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcm90", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern void ajd(System.Exception p0, System.Exception p1);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcm90", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern void aje(EventHandler p0);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern void _cexit();
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern int __FrameUnwindFilter(_EXCEPTION_POINTERS* p0);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern void terminate();
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern void* _encode_pointer(void* p0);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern void* _decode_pointer(void* p0);
 
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern void* _encoded_null();

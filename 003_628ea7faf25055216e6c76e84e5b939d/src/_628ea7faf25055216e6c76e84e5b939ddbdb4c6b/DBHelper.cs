@@ -10,7 +10,7 @@ namespace _628ea7faf25055216e6c76e84e5b939ddbdb4c6b
     public class DBHelper
     {
         /// <summary>
-        /// Input longer than seven characters is treated as a full part number and parsed, while
+        /// Input longer than eleven characters is treated as a full part number and parsed, while
         /// shorter input is used only as a family name.
         /// </summary>
         public static IBehaviour CreateContent(string inputString)
@@ -19,16 +19,16 @@ namespace _628ea7faf25055216e6c76e84e5b939ddbdb4c6b
             string inputFamily = null;
             if (!String.IsNullOrEmpty(inputString))
             {
-                // The adapter needs at least three characters, otherwise Substring throws before
+                // The adapter needs at least seven characters, otherwise Substring throws before
                 // any family check.
                 inputString = PartnumberAdapter(inputString);
 
-                if (inputString.Length > 7)
+                if (inputString.Length > 11)
                 {
                     {
-                        // The first seven characters select the family, for example
+                        // The first eleven characters select the family, for example
                         // "IxdaTix9120AI-..." selects "IxdaTix9120".
-                        inputFamily = inputString.Substring(0, 7);
+                        inputFamily = inputString.Substring(0, 11);
                         currentContentInstance = ContentFactory.CreateContent(inputFamily);
                         currentContentInstance.Parse(inputString);
                     }
@@ -60,7 +60,7 @@ namespace _628ea7faf25055216e6c76e84e5b939ddbdb4c6b
 
             // This is skipped when the input is exactly a family name. Otherwise the content is
             // cast to BaseContent, which throws if it is not one.
-            if (inputString.Length != 7)
+            if (inputString.Length != 11)
             {
                 currentContentInstance = AutoDetection(currentContentInstance);
             }
@@ -78,14 +78,14 @@ namespace _628ea7faf25055216e6c76e84e5b939ddbdb4c6b
             string firstValidCharacters = null;
             validCharacters = null;
 
-            firstValidCharacters = partnumber.Substring(0, 3);
-            validCharacters = partnumber.Substring(3);
+            firstValidCharacters = partnumber.Substring(0, 7);
+            validCharacters = partnumber.Substring(7);
 
-            if (partnumber.Length > 7)
+            if (partnumber.Length > 11)
             {
                 validCharacters = validCharacters.ToUpper();
 
-                // Any three leading characters other than exactly "IxdaTix" are replaced, so "ixdatix9120"
+                // Any seven leading characters other than exactly "IxdaTix" are replaced, so "ixdatix9120"
                 // becomes "IxdaTix9120".
                 if (firstValidCharacters != "IxdaTix")
                 {

@@ -24,11 +24,11 @@ namespace Devices
          if (!string.IsNullOrEmpty(inputString))
          {
              inputString = PartnumberAdapter(inputString);
-            // The first seven characters are the family code, for example "IxdaTix9102"; anything
+            // The first eleven characters are the family code, for example "IxdaTix9102"; anything
             // longer is treated as a full part number and parsed.
-            if (inputString.Length > 7)
+            if (inputString.Length > 11)
             {
-               familyCode = inputString.Substring(0, 7);
+               familyCode = inputString.Substring(0, 11);
                content = ContentFactory.CreateContent(familyCode);
                content.Parse(inputString);
             }
@@ -96,9 +96,9 @@ namespace Devices
       {
          IBehaviour content = null;
          content = CreateContent(inputString);
-         // A bare seven-character family code has nothing parsed yet, so the auto-detection pass
+         // A bare eleven-character family code has nothing parsed yet, so the auto-detection pass
          // is skipped.
-         if (inputString.Length != 7)
+         if (inputString.Length != 11)
          {
             content = AutoDetection(content);
          }
@@ -106,7 +106,7 @@ namespace Devices
       }
       /// <summary>
       /// Forces the "IxdaTix" prefix whatever it was typed as, and upper-cases the rest of a full part
-      /// number. For inputs shorter than three characters, Substring throws.
+      /// number. For inputs shorter than seven characters, Substring throws.
       /// </summary>
       private static string PartnumberAdapter(string partnumber)
       {
@@ -115,10 +115,10 @@ namespace Devices
           string partPartnumber = null;
 
           series = null;
-          series = partnumber.Substring(0, 3);
-          partPartnumber = partnumber.Substring(3);
+          series = partnumber.Substring(0, 7);
+          partPartnumber = partnumber.Substring(7);
 
-          if (partnumber.Length > 7)
+          if (partnumber.Length > 11)
           {
               partPartnumber = partPartnumber.ToUpper();
               if (series != "IxdaTix")

@@ -23,15 +23,15 @@ namespace _f65eb13a9f840b071553884c3f4ff2d9679ecf3b
             error = null;
             if (!String.IsNullOrEmpty(inputString))
             {
-                // The prefix and case are normalised first, so the first seven characters match a
+                // The prefix and case are normalised first, so the first eleven characters match a
                 // family name in the factory.
                 inputString = PartnumberAdapter(inputString);
-                // Longer inputs use the first seven characters to pick the family, and the whole
-                // string is parsed for options. Seven characters or fewer only look up the family,
+                // Longer inputs use the first eleven characters to pick the family, and the whole
+                // string is parsed for options. Eleven characters or fewer only look up the family,
                 // with no parsing.
-                if (inputString.Length > 7)
+                if (inputString.Length > 11)
                 {
-                    partnumber = inputString.Substring(0, 7);
+                    partnumber = inputString.Substring(0, 11);
                     content = ContentFactory.CreateContent(partnumber);
                     content.Parse(inputString);
                 }
@@ -60,9 +60,9 @@ namespace _f65eb13a9f840b071553884c3f4ff2d9679ecf3b
             IBehaviour content = null;
             content = CreateContent(inputString);
 
-            // The result is cast to BaseContent only for inputs that are not exactly seven
+            // The result is cast to BaseContent only for inputs that are not exactly eleven
             // characters. This throws if the content is not a BaseContent.
-            if (inputString.Length != 7)
+            if (inputString.Length != 11)
             {
                 content = AutoDetection(content);
             }
@@ -71,8 +71,8 @@ namespace _f65eb13a9f840b071553884c3f4ff2d9679ecf3b
         }
 
         /// <summary>
-        /// The input needs at least three characters, or Substring throws. The first three
-        /// characters are always replaced by "IxdaTix", whatever they were. For example, "abc1569xx1"
+        /// The input needs at least seven characters, or Substring throws. The first seven
+        /// characters are always replaced by "IxdaTix", whatever they were. For example, "abcdefg1569xx1"
         /// becomes "IxdaTix1569XX1".
         /// </summary>
         private static string PartnumberAdapter(string partnumber)
@@ -80,12 +80,12 @@ namespace _f65eb13a9f840b071553884c3f4ff2d9679ecf3b
             string evenNumber;
             string family = null;
             evenNumber = null;
-            family = partnumber.Substring(0, 3);
-            evenNumber = partnumber.Substring(3);
+            family = partnumber.Substring(0, 7);
+            evenNumber = partnumber.Substring(7);
 
-            // Only inputs longer than seven characters are upper-cased and checked for a trailing
+            // Only inputs longer than eleven characters are upper-cased and checked for a trailing
             // letter. Shorter ones keep their case after the prefix.
-            if (partnumber.Length > 7)
+            if (partnumber.Length > 11)
             {
                 evenNumber = evenNumber.ToUpper();
 

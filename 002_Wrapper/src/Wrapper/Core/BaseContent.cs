@@ -41,6 +41,14 @@ namespace Wrapper.Core
             
         }
 
+        /// <summary>
+        /// The prefix alone, for a family that writes the whole tail after it itself.
+        /// </summary>
+        protected string GeneratePartNumberPrefix()
+        {
+            return base.GeneratePartNumber();
+        }
+
         public override void Refresh()
         {
             // Re-enables every stability, voltage and package entry, so a later filter pass starts

@@ -11,8 +11,8 @@ namespace Wrapper.Core
     public class ParseWorker
     {
         /// <summary>
-        /// Layout: chars 0-6 family, 8 temperature, 9 drive strength, 10 package, 11 stability,
-        /// 13-14 voltage, 15 pull range, 16 divider, 17 onward frequency. Characters 7 and 12 are
+        /// Layout: chars 0-10 family, 12 temperature, 13 drive strength, 14 package, 15 stability,
+        /// 17-18 voltage, 19 pull range, 20 divider, 21 onward frequency. Characters 11 and 16 are
         /// skipped.
         /// </summary>
         private static Dictionary <ParameterName, String> Parse_VCXO(string partnumber)
@@ -20,49 +20,49 @@ namespace Wrapper.Core
             Dictionary <ParameterName, String> parsedPN = null;
             parsedPN = new Dictionary<ParameterName, String>();
 
-            parsedPN.Add(ParameterName.PartFamily, partnumber.Substring(0, 7));
+            parsedPN.Add(ParameterName.PartFamily, partnumber.Substring(0, 11));
             // The revision letter is always set to "A" and never read from the part number.
             parsedPN.Add(ParameterName.RevisionLetter, "A");
-            parsedPN.Add(ParameterName.TemperatureRange, partnumber.Substring(8, 1));
-            parsedPN.Add(ParameterName.DriveStrength, partnumber.Substring(9, 1));
-            parsedPN.Add(ParameterName.PackageSize, partnumber.Substring(10, 1));
-            parsedPN.Add(ParameterName.FrequencyStability, partnumber.Substring(11, 1));
-            parsedPN.Add(ParameterName.SupplyVoltage, partnumber.Substring(13, 2));
-            parsedPN.Add(ParameterName.VCMO, partnumber.Substring(15, 1));
-            parsedPN.Add(ParameterName.DividerBeforeFrequency, partnumber.Substring(16, 1));
+            parsedPN.Add(ParameterName.TemperatureRange, partnumber.Substring(12, 1));
+            parsedPN.Add(ParameterName.DriveStrength, partnumber.Substring(13, 1));
+            parsedPN.Add(ParameterName.PackageSize, partnumber.Substring(14, 1));
+            parsedPN.Add(ParameterName.FrequencyStability, partnumber.Substring(15, 1));
+            parsedPN.Add(ParameterName.SupplyVoltage, partnumber.Substring(17, 2));
+            parsedPN.Add(ParameterName.VCMO, partnumber.Substring(19, 1));
+            parsedPN.Add(ParameterName.DividerBeforeFrequency, partnumber.Substring(20, 1));
             // The frequency takes the rest of the string, so it may be empty if the part number
-            // ends at index 16.
-            parsedPN.Add(ParameterName.Frequency, partnumber.Substring(17));
+            // ends at index 20.
+            parsedPN.Add(ParameterName.Frequency, partnumber.Substring(21));
 
             return parsedPN;
         }
 
         /// <summary>
-        /// Same layout as the VCXO one up to index 15, but a spread character at 16 pushes the
-        /// divider to 17 and the frequency to 18 onward.
+        /// Same layout as the VCXO one up to index 19, but a spread character at 20 pushes the
+        /// divider to 21 and the frequency to 22 onward.
         /// </summary>
         private static Dictionary<ParameterName, String> Parse_SO(string partnumber)
         {
             Dictionary<ParameterName, String> parsedPN = null;
             parsedPN = new Dictionary<ParameterName, String>();
 
-            parsedPN.Add(ParameterName.PartFamily, partnumber.Substring(0, 7));
+            parsedPN.Add(ParameterName.PartFamily, partnumber.Substring(0, 11));
             parsedPN.Add(ParameterName.RevisionLetter, "A");
-            parsedPN.Add(ParameterName.TemperatureRange, partnumber.Substring(8, 1));
-            parsedPN.Add(ParameterName.DriveStrength, partnumber.Substring(9, 1));
-            parsedPN.Add(ParameterName.PackageSize, partnumber.Substring(10, 1));
-            parsedPN.Add(ParameterName.FrequencyStability, partnumber.Substring(11, 1));
-            parsedPN.Add(ParameterName.SupplyVoltage, partnumber.Substring(13, 2));
-            parsedPN.Add(ParameterName.FeaturePin, partnumber.Substring(15, 1));
-            parsedPN.Add(ParameterName.SpreadOption, partnumber.Substring(16, 1));
-            parsedPN.Add(ParameterName.DividerBeforeFrequency, partnumber.Substring(17, 1));
-            parsedPN.Add(ParameterName.Frequency, partnumber.Substring(18));
+            parsedPN.Add(ParameterName.TemperatureRange, partnumber.Substring(12, 1));
+            parsedPN.Add(ParameterName.DriveStrength, partnumber.Substring(13, 1));
+            parsedPN.Add(ParameterName.PackageSize, partnumber.Substring(14, 1));
+            parsedPN.Add(ParameterName.FrequencyStability, partnumber.Substring(15, 1));
+            parsedPN.Add(ParameterName.SupplyVoltage, partnumber.Substring(17, 2));
+            parsedPN.Add(ParameterName.FeaturePin, partnumber.Substring(19, 1));
+            parsedPN.Add(ParameterName.SpreadOption, partnumber.Substring(20, 1));
+            parsedPN.Add(ParameterName.DividerBeforeFrequency, partnumber.Substring(21, 1));
+            parsedPN.Add(ParameterName.Frequency, partnumber.Substring(22));
 
             return parsedPN;
         }
 
         /// <summary>
-        /// Feature pin at 15, divider at 16 and frequency from 17, with no spread or pull-range
+        /// Feature pin at 19, divider at 20 and frequency from 21, with no spread or pull-range
         /// field.
         /// </summary>
         private static Dictionary<ParameterName, String> Parse_STOE(string partnumber)
@@ -70,22 +70,22 @@ namespace Wrapper.Core
             Dictionary<ParameterName, String> parsedPN = null;
             parsedPN = new Dictionary<ParameterName, String>();
 
-            parsedPN.Add(ParameterName.PartFamily, partnumber.Substring(0, 7));
+            parsedPN.Add(ParameterName.PartFamily, partnumber.Substring(0, 11));
             parsedPN.Add(ParameterName.RevisionLetter, "A");
-            parsedPN.Add(ParameterName.TemperatureRange, partnumber.Substring(8, 1));
-            parsedPN.Add(ParameterName.DriveStrength, partnumber.Substring(9, 1));
-            parsedPN.Add(ParameterName.PackageSize, partnumber.Substring(10, 1));
-            parsedPN.Add(ParameterName.FrequencyStability, partnumber.Substring(11, 1));
-            parsedPN.Add(ParameterName.SupplyVoltage, partnumber.Substring(13, 2));
-            parsedPN.Add(ParameterName.FeaturePin, partnumber.Substring(15, 1));
-            parsedPN.Add(ParameterName.DividerBeforeFrequency, partnumber.Substring(16, 1));
-            parsedPN.Add(ParameterName.Frequency, partnumber.Substring(17));
+            parsedPN.Add(ParameterName.TemperatureRange, partnumber.Substring(12, 1));
+            parsedPN.Add(ParameterName.DriveStrength, partnumber.Substring(13, 1));
+            parsedPN.Add(ParameterName.PackageSize, partnumber.Substring(14, 1));
+            parsedPN.Add(ParameterName.FrequencyStability, partnumber.Substring(15, 1));
+            parsedPN.Add(ParameterName.SupplyVoltage, partnumber.Substring(17, 2));
+            parsedPN.Add(ParameterName.FeaturePin, partnumber.Substring(19, 1));
+            parsedPN.Add(ParameterName.DividerBeforeFrequency, partnumber.Substring(20, 1));
+            parsedPN.Add(ParameterName.Frequency, partnumber.Substring(21));
 
             return parsedPN;
         }
 
         /// <summary>
-        /// Same positions as the STOE layout, but index 15 holds the frequency select code instead
+        /// Same positions as the STOE layout, but index 19 holds the frequency select code instead
         /// of a feature pin.
         /// </summary>
         private static Dictionary<ParameterName, String> Parse_FS(string partnumber)
@@ -93,28 +93,28 @@ namespace Wrapper.Core
             Dictionary<ParameterName, String> parsedPN = null;
             parsedPN = new Dictionary<ParameterName, String>();
 
-            parsedPN.Add(ParameterName.PartFamily, partnumber.Substring(0, 7));
+            parsedPN.Add(ParameterName.PartFamily, partnumber.Substring(0, 11));
             parsedPN.Add(ParameterName.RevisionLetter, "A");
-            parsedPN.Add(ParameterName.TemperatureRange, partnumber.Substring(8, 1));
-            parsedPN.Add(ParameterName.DriveStrength, partnumber.Substring(9, 1));
-            parsedPN.Add(ParameterName.PackageSize, partnumber.Substring(10, 1));
-            parsedPN.Add(ParameterName.FrequencyStability, partnumber.Substring(11, 1));
-            parsedPN.Add(ParameterName.SupplyVoltage, partnumber.Substring(13, 2));
-            parsedPN.Add(ParameterName.FrequencySelect, partnumber.Substring(15, 1));
-            parsedPN.Add(ParameterName.DividerBeforeFrequency, partnumber.Substring(16, 1));
-            parsedPN.Add(ParameterName.Frequency, partnumber.Substring(17));
+            parsedPN.Add(ParameterName.TemperatureRange, partnumber.Substring(12, 1));
+            parsedPN.Add(ParameterName.DriveStrength, partnumber.Substring(13, 1));
+            parsedPN.Add(ParameterName.PackageSize, partnumber.Substring(14, 1));
+            parsedPN.Add(ParameterName.FrequencyStability, partnumber.Substring(15, 1));
+            parsedPN.Add(ParameterName.SupplyVoltage, partnumber.Substring(17, 2));
+            parsedPN.Add(ParameterName.FrequencySelect, partnumber.Substring(19, 1));
+            parsedPN.Add(ParameterName.DividerBeforeFrequency, partnumber.Substring(20, 1));
+            parsedPN.Add(ParameterName.Frequency, partnumber.Substring(21));
 
             return parsedPN;
         }
 
         /// <summary>
-        /// Returns null for an unknown family. A string shorter than 7 characters throws here, and
+        /// Returns null for an unknown family. A string shorter than 11 characters throws here, and
         /// one too short for the chosen layout throws inside the parse method.
         /// </summary>
         public static Dictionary<ParameterName, String> ParsePartnumber(string partnumber)
         {
             string partFamily = null;
-            partFamily = partnumber.Substring(0, 7);
+            partFamily = partnumber.Substring(0, 11);
 
             Dictionary<ParameterName, String> parsedPN = null;
 
@@ -127,7 +127,7 @@ namespace Wrapper.Core
             {
                 parsedPN = ParseWorker.Parse_VCXO(partnumber);
             }
-            else if (partFamily == "IxdaTix8103" || partFamily == "IxdaTix8503" || partFamily == "IxdaTix8003" || partFamily == "IxdaTix8004")
+            else if (partFamily == "IxdaTix8103" || partFamily == "IxdaTix8503" || partFamily == "IxdaTix8003" || partFamily == "IxdaTix8004" || partFamily == "IxdaTix1569" || partFamily == "IxdaTix1576" || partFamily == "IxdaTix1579" || partFamily == "IxdaTix1581")
             {
                 parsedPN = ParseWorker.Parse_STOE(partnumber);
             }

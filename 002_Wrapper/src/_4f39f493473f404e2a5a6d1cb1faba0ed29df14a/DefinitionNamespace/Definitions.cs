@@ -27,5 +27,10 @@ namespace _4f39f493473f404e2a5a6d1cb1faba0ed29df14a.DefinitionNamespace
             Definitions.TMState = _TMState;
             Definitions.AllowingExclusion = LibraryCore.ExclusionTypeConverter.FromIntToExclusionType(isAllow);
         }
+
+        public static LibraryCore.ExclusionType getAllowingExclusion()
+        {
+            return AllowingExclusion;
+        }
     }
 }

@@ -125,6 +125,14 @@ namespace Wrapper.Core
         }
         public override string GeneratePartNumber()
         {
+            return GeneratePartNumberPrefix();
+        }
+
+        /// <summary>
+        /// The prefix alone, for the classes that write the whole tail after it themselves.
+        /// </summary>
+        protected string GeneratePartNumberPrefix()
+        {
             // Revision letter, temperature range and drive strength follow the family in this
             // order; ContentWithPin appends the remaining fields after this prefix.
             string PN = Family + SelectedRevisionLetter.Key + SelectedTemperatureRange.Key + SelectedDriveStrength.Key;

@@ -332,7 +332,7 @@ namespace Wrapper.Core
         /// <returns> the full partnumber string </returns>
         public override string GeneratePartNumber()
         {
-            string part = base.GeneratePartNumber();
+            string part = GeneratePartNumberPrefix();
 
             // Layout is package, stability, "-", voltage, pin, spread option, "-", frequency; for
             // example 25 gives "25.00000" with five decimals.

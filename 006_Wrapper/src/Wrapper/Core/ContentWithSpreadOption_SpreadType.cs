@@ -345,7 +345,7 @@ namespace Wrapper.Core
         /// <returns> the full partnumber string </returns>
         public override string GeneratePartNumber()
         {
-            string part = base.GeneratePartNumber();
+            string part = GeneratePartNumberPrefix();
 
             // Layout is package, stability, spread type, voltage, pin, spread option, frequency,
             // with no dividers; for example 25 gives "25.000000" with six decimals.

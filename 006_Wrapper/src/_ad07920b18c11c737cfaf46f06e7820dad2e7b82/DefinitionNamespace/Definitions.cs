@@ -31,5 +31,10 @@ namespace _ad07920b18c11c737cfaf46f06e7820dad2e7b82.DefinitionNamespace
             // happens in the converter.
             AllowingExclusion = ExclusionTypeConverter.FromIntToExclusionType(isAllow);
         }
+
+        public static ExclusionType getAllowingExclusion()
+        {
+            return AllowingExclusion;
+        }
     }
 }

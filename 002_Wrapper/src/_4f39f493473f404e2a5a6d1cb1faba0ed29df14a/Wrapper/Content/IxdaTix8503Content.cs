@@ -58,7 +58,7 @@ namespace _4f39f493473f404e2a5a6d1cb1faba0ed29df14a.Wrapper.Content
         {
             string returnable = null;
 
-            returnable = base.GeneratePartNumber();
+            returnable = GeneratePartNumberPrefix();
             // Order: package, stability, "-", voltage, feature pin, "-", frequency. For example,
             // 0.5 becomes "0.500000".
             returnable += this.SelectedPackageSize.Key +
