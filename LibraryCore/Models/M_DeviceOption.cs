@@ -17,6 +17,8 @@ namespace LibraryCore.Models
         {
             Key = key;
             Value = value;
+            // An option is offered until filtering turns it off.
+            IsEnabled = true;
         }
 
         public bool IsEqual(M_DeviceOption option)

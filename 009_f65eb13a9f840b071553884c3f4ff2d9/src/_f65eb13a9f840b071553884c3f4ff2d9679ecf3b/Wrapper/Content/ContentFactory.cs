@@ -14,7 +14,7 @@ namespace _f65eb13a9f840b071553884c3f4ff2d9679ecf3b.Wrapper.Content
         /// <summary>
         /// Create a content object, according to the family parameter.
         /// </summary>
-        /// <param name="family">first seven digits of your partnumber</param>
+        /// <param name="family">first eleven characters of your partnumber</param>
         /// <returns>Content object</returns>
         public static IBehaviour CreateContent(string family)
         {
