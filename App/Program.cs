@@ -18,7 +18,7 @@ public static class Program
     /// <summary>
     /// The wrapper parts, asked in this order; each DLL sits beside App.exe.
     /// </summary>
-    static readonly string[] Parts = { "001_Wrapper", "002_Wrapper", "006_Wrapper", "008_Wrapper", "009_f65eb13a9f840b071553884c3f4ff2d9" };
+    static readonly string[] Parts = { "001_Wrapper", "002_Wrapper", "003_628ea7faf25055216e6c76e84e5b939d", "005_galtario", "006_Wrapper", "008_Wrapper", "009_f65eb13a9f840b071553884c3f4ff2d9" };
 
     public static int Main(string[] args)
     {

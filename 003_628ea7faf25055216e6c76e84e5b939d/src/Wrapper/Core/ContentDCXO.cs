@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using LibraryCore.Models;
 using Wrapper.Helpers;
-using LibraryCore.Extension;
 using LibraryCore.Core;
 using System.Globalization;
 
@@ -262,7 +261,7 @@ namespace Wrapper.Core
         public override string GeneratePartNumber()
         {
             string partnumber = null;
-            partnumber = base.GeneratePartNumber();
+            partnumber = GeneratePartNumberPrefix();
             partnumber += SelectedSignallingType.Key +
                             SelectedPackageSize.Key +
                             SelectedFrequencyStability.Key +

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using LibraryCore.Models;
 using Wrapper.Helpers;
-using LibraryCore.Extension;
 using LibraryCore.Core;
 using System.Globalization;
 
@@ -250,7 +249,7 @@ namespace Wrapper.Core
         public override string GeneratePartNumber()
         {
             string partnumber = null;
-            partnumber = base.GeneratePartNumber();
+            partnumber = GeneratePartNumberPrefix();
             partnumber += SelectedSignallingType.Key +
                             SelectedPackageSize.Key +
                             SelectedFrequencyStability.Key +
@@ -263,7 +262,7 @@ namespace Wrapper.Core
             return partnumber;
         }
         /// <summary>
-        /// Only the feature pin and signalling type are reset here, and everything else is left to
+        /// The feature pin, signalling type and VCMO are reset here, and everything else is left to
         /// the base Clear.
         /// </summary>
         public override void Clear()
@@ -271,6 +270,7 @@ namespace Wrapper.Core
             base.Clear();
             _selectedFeaturePin = new M_DeviceOption();
             _selectedSignallingType = new M_DeviceOption();
+            _selectedVCMO = new M_DeviceOption();
         }
     }
 }

@@ -313,6 +313,22 @@ namespace Wrapper.Core
         }
 
         /// <summary>
+        /// Looks the key up in the given package list, for the contents that choose the list.
+        /// </summary>
+        public static M_DeviceOption ConvertPackageSize(List<M_DeviceOption> list, String key)
+        {
+            return ConvertParameter(list, key, PackageSize_Exception);
+        }
+
+        /// <summary>
+        /// This part has one package table, so the extended list is that table.
+        /// </summary>
+        public static List<M_DeviceOption> Get_PackageSize_Extended_List()
+        {
+            return Get_PackageSize_List();
+        }
+
+        /// <summary>
         /// Key:Description
         /// E:Output Enable
         /// S:Standby

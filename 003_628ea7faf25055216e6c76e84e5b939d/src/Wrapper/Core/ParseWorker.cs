@@ -17,9 +17,9 @@ namespace Wrapper.Core
 
         
         /// <summary>
-        /// Positions follow the sample below: 0-6 family, 8 temperature, 9 drive strength, 10
-        /// signalling, 11 package, 12 stability, 14-15 voltage, 16 feature pin, 17 onward
-        /// frequency. Index 7 and index 13 are skipped. A string shorter than 17 characters makes
+        /// Positions follow the sample below: 0-10 family, 12 temperature, 13 drive strength, 14
+        /// signalling, 15 package, 16 stability, 18-19 voltage, 20 feature pin, 21 onward
+        /// frequency. Index 11 and index 17 are skipped. A string shorter than 21 characters makes
         /// Substring throw ArgumentOutOfRangeException.
         /// </summary>
         private static Dictionary<ParameterName, String> Parse_STOE(String partnumber)
@@ -30,21 +30,21 @@ namespace Wrapper.Core
             //e.g.
             //IxdaTix9120AI-1D2-25E106.250000
             result = new Dictionary<ParameterName, string>();
-            result.Add(ParameterName.PartFamily, partnumber.Substring(0, 7));
+            result.Add(ParameterName.PartFamily, partnumber.Substring(0, 11));
             // The revision letter is always set to "A" and is not read from the part number.
             result.Add(ParameterName.RevisionLetter, "A");
-            result.Add(ParameterName.TemperatureRange, partnumber.Substring(8, 1));
-            result.Add(ParameterName.DriveStrength, partnumber.Substring(9, 1));
-            result.Add(ParameterName.SignallingType, partnumber.Substring(10, 1));
-            result.Add(ParameterName.PackageSize, partnumber.Substring(11, 1));
-            result.Add(ParameterName.FrequencyStability, partnumber.Substring(12, 1));
+            result.Add(ParameterName.TemperatureRange, partnumber.Substring(12, 1));
+            result.Add(ParameterName.DriveStrength, partnumber.Substring(13, 1));
+            result.Add(ParameterName.SignallingType, partnumber.Substring(14, 1));
+            result.Add(ParameterName.PackageSize, partnumber.Substring(15, 1));
+            result.Add(ParameterName.FrequencyStability, partnumber.Substring(16, 1));
             // Voltage takes two characters, for example "25" in the sample, which matches the
             // two-character keys of the supply voltage list.
-            result.Add(ParameterName.SupplyVoltage, partnumber.Substring(14, 2));
-            result.Add(ParameterName.FeaturePin, partnumber.Substring(16, 1));
+            result.Add(ParameterName.SupplyVoltage, partnumber.Substring(18, 2));
+            result.Add(ParameterName.FeaturePin, partnumber.Substring(20, 1));
             // Takes everything after the feature pin, so "IxdaTix9120AI-1D2-25E106.250000" gives
             // "106.250000".
-            result.Add(ParameterName.Frequency, partnumber.Substring(17));
+            result.Add(ParameterName.Frequency, partnumber.Substring(21));
              
             return result;
         }
@@ -53,8 +53,8 @@ namespace Wrapper.Core
         #region DCXO
         
         /// <summary>
-        /// Uses the same layout as STOE, but index 13 is read as the device address, index 17 is
-        /// the VCMO code and the frequency starts at 18. In the sample, index 13 is "-", which the
+        /// Uses the same layout as STOE, but index 17 is read as the device address, index 21 is
+        /// the VCMO code and the frequency starts at 22. In the sample, index 17 is "-", which the
         /// device address list maps to "0".
         /// </summary>
         private static Dictionary<ParameterName, String> Parse_DCXO(String partnumber)
@@ -65,20 +65,20 @@ namespace Wrapper.Core
             //e.g.
             //IxdaTix3921AI-2A1-25E066.666000
             result = new Dictionary<ParameterName, string>();
-            result.Add(ParameterName.PartFamily, partnumber.Substring(0, 7));
+            result.Add(ParameterName.PartFamily, partnumber.Substring(0, 11));
             result.Add(ParameterName.RevisionLetter, "A");
-            result.Add(ParameterName.TemperatureRange, partnumber.Substring(8, 1));
-            result.Add(ParameterName.DriveStrength, partnumber.Substring(9, 1));
-            result.Add(ParameterName.SignallingType, partnumber.Substring(10, 1));
-            result.Add(ParameterName.PackageSize, partnumber.Substring(11, 1));
-            result.Add(ParameterName.FrequencyStability, partnumber.Substring(12, 1));
-            result.Add(ParameterName.DeviceAddress, partnumber.Substring(13, 1));
-            result.Add(ParameterName.SupplyVoltage, partnumber.Substring(14, 2));
-            result.Add(ParameterName.FeaturePin, partnumber.Substring(16, 1));
+            result.Add(ParameterName.TemperatureRange, partnumber.Substring(12, 1));
+            result.Add(ParameterName.DriveStrength, partnumber.Substring(13, 1));
+            result.Add(ParameterName.SignallingType, partnumber.Substring(14, 1));
+            result.Add(ParameterName.PackageSize, partnumber.Substring(15, 1));
+            result.Add(ParameterName.FrequencyStability, partnumber.Substring(16, 1));
+            result.Add(ParameterName.DeviceAddress, partnumber.Substring(17, 1));
+            result.Add(ParameterName.SupplyVoltage, partnumber.Substring(18, 2));
+            result.Add(ParameterName.FeaturePin, partnumber.Substring(20, 1));
             // VCMO is one character, so the frequency shifts one place right compared with STOE.
             // In the sample this gives "0" and then "66.666000".
-            result.Add(ParameterName.VCMO, partnumber.Substring(17, 1));
-            result.Add(ParameterName.Frequency, partnumber.Substring(18));
+            result.Add(ParameterName.VCMO, partnumber.Substring(21, 1));
+            result.Add(ParameterName.Frequency, partnumber.Substring(22));
 
             return result;
         }
@@ -87,7 +87,7 @@ namespace Wrapper.Core
         #region VCXO
         
         /// <summary>
-        /// Same layout as DCXO except that index 13 is skipped, so there is no DeviceAddress entry
+        /// Same layout as DCXO except that index 17 is skipped, so there is no DeviceAddress entry
         /// in the result.
         /// </summary>
         private static Dictionary<ParameterName, String> Parse_VCXO(String partnumber)
@@ -98,21 +98,112 @@ namespace Wrapper.Core
             //e.g.
             //IxdaTix3921AI-2A1-25E066.666000
             result = new Dictionary<ParameterName, string>();
-            result.Add(ParameterName.PartFamily, partnumber.Substring(0, 7));
+            result.Add(ParameterName.PartFamily, partnumber.Substring(0, 11));
             result.Add(ParameterName.RevisionLetter, "A");
-            result.Add(ParameterName.TemperatureRange, partnumber.Substring(8, 1));
-            result.Add(ParameterName.DriveStrength, partnumber.Substring(9, 1));
-            result.Add(ParameterName.SignallingType, partnumber.Substring(10, 1));
-            result.Add(ParameterName.PackageSize, partnumber.Substring(11, 1));
-            result.Add(ParameterName.FrequencyStability, partnumber.Substring(12, 1));
-            result.Add(ParameterName.SupplyVoltage, partnumber.Substring(14, 2));
-            result.Add(ParameterName.FeaturePin, partnumber.Substring(16, 1));
-            result.Add(ParameterName.VCMO, partnumber.Substring(17, 1));
-            result.Add(ParameterName.Frequency, partnumber.Substring(18));
+            result.Add(ParameterName.TemperatureRange, partnumber.Substring(12, 1));
+            result.Add(ParameterName.DriveStrength, partnumber.Substring(13, 1));
+            result.Add(ParameterName.SignallingType, partnumber.Substring(14, 1));
+            result.Add(ParameterName.PackageSize, partnumber.Substring(15, 1));
+            result.Add(ParameterName.FrequencyStability, partnumber.Substring(16, 1));
+            result.Add(ParameterName.SupplyVoltage, partnumber.Substring(18, 2));
+            result.Add(ParameterName.FeaturePin, partnumber.Substring(20, 1));
+            result.Add(ParameterName.VCMO, partnumber.Substring(21, 1));
+            result.Add(ParameterName.Frequency, partnumber.Substring(22));
 
             return result;
         }
         #endregion VCXO
+
+        #region DeviceAddress
+
+        /// <summary>
+        /// No signalling type: 12 temperature, 13 drive strength, 14 package, 15 stability, 16
+        /// device address, 17-18 voltage, 19 feature pin, 20 VCMO, 21 divider, 22 onward
+        /// frequency.
+        /// </summary>
+        private static Dictionary<ParameterName, String> Parse_DeviceAddress(String partnumber)
+        {
+
+            Dictionary<ParameterName, String> result = null;
+
+            //e.g.
+            //IxdaTix3907AI-D2-25EM-100.000000
+            result = new Dictionary<ParameterName, string>();
+            result.Add(ParameterName.PartFamily, partnumber.Substring(0, 11));
+            result.Add(ParameterName.RevisionLetter, "A");
+            result.Add(ParameterName.TemperatureRange, partnumber.Substring(12, 1));
+            result.Add(ParameterName.DriveStrength, partnumber.Substring(13, 1));
+            result.Add(ParameterName.PackageSize, partnumber.Substring(14, 1));
+            result.Add(ParameterName.FrequencyStability, partnumber.Substring(15, 1));
+            result.Add(ParameterName.DeviceAddress, partnumber.Substring(16, 1));
+            result.Add(ParameterName.SupplyVoltage, partnumber.Substring(17, 2));
+            result.Add(ParameterName.FeaturePin, partnumber.Substring(19, 1));
+            result.Add(ParameterName.VCMO, partnumber.Substring(20, 1));
+            result.Add(ParameterName.DividerBeforeFrequency, partnumber.Substring(21, 1));
+            result.Add(ParameterName.Frequency, partnumber.Substring(22));
+
+            return result;
+        }
+        #endregion DeviceAddress
+
+        #region VCTCXO
+
+        /// <summary>
+        /// Same layout as DeviceAddress except that index 16 is skipped, so there is no
+        /// DeviceAddress entry in the result.
+        /// </summary>
+        private static Dictionary<ParameterName, String> Parse_VCTCXO(String partnumber)
+        {
+
+            Dictionary<ParameterName, String> result = null;
+
+            //e.g.
+            //IxdaTix5001AI-D2-25EM-10.000000
+            result = new Dictionary<ParameterName, string>();
+            result.Add(ParameterName.PartFamily, partnumber.Substring(0, 11));
+            result.Add(ParameterName.RevisionLetter, "A");
+            result.Add(ParameterName.TemperatureRange, partnumber.Substring(12, 1));
+            result.Add(ParameterName.DriveStrength, partnumber.Substring(13, 1));
+            result.Add(ParameterName.PackageSize, partnumber.Substring(14, 1));
+            result.Add(ParameterName.FrequencyStability, partnumber.Substring(15, 1));
+            result.Add(ParameterName.SupplyVoltage, partnumber.Substring(17, 2));
+            result.Add(ParameterName.FeaturePin, partnumber.Substring(19, 1));
+            result.Add(ParameterName.VCMO, partnumber.Substring(20, 1));
+            result.Add(ParameterName.DividerBeforeFrequency, partnumber.Substring(21, 1));
+            result.Add(ParameterName.Frequency, partnumber.Substring(22));
+
+            return result;
+        }
+        #endregion VCTCXO
+
+        #region Pin
+
+        /// <summary>
+        /// Same layout as VCTCXO without the VCMO code, so the divider is at 20 and the frequency
+        /// starts at 21.
+        /// </summary>
+        private static Dictionary<ParameterName, String> Parse_Pin(String partnumber)
+        {
+
+            Dictionary<ParameterName, String> result = null;
+
+            //e.g.
+            //IxdaTix8208AI-D2-25E-10.00000
+            result = new Dictionary<ParameterName, string>();
+            result.Add(ParameterName.PartFamily, partnumber.Substring(0, 11));
+            result.Add(ParameterName.RevisionLetter, "A");
+            result.Add(ParameterName.TemperatureRange, partnumber.Substring(12, 1));
+            result.Add(ParameterName.DriveStrength, partnumber.Substring(13, 1));
+            result.Add(ParameterName.PackageSize, partnumber.Substring(14, 1));
+            result.Add(ParameterName.FrequencyStability, partnumber.Substring(15, 1));
+            result.Add(ParameterName.SupplyVoltage, partnumber.Substring(17, 2));
+            result.Add(ParameterName.FeaturePin, partnumber.Substring(19, 1));
+            result.Add(ParameterName.DividerBeforeFrequency, partnumber.Substring(20, 1));
+            result.Add(ParameterName.Frequency, partnumber.Substring(21));
+
+            return result;
+        }
+        #endregion Pin
 
         
         /// <summary>
@@ -125,9 +216,9 @@ namespace Wrapper.Core
         {
             string rows;
 
-            // The first seven characters choose the family. An input shorter than 7 characters
+            // The first eleven characters choose the family. An input shorter than 11 characters
             // throws here, before any family check.
-            rows = partnumber.Substring(0, 7);
+            rows = partnumber.Substring(0, 11);
 
             Dictionary<ParameterName, String> result = null;
             // Matching is exact and case-sensitive. A family not listed in these branches leaves
@@ -140,7 +231,10 @@ namespace Wrapper.Core
                 result = Parse_STOE(partnumber);
             }
             else if (rows == "IxdaTix3821" ||
-                     rows == "IxdaTix3822") // VCXO
+                     rows == "IxdaTix3822" ||
+                     rows == "IxdaTix3807" ||
+                     rows == "IxdaTix3808" ||
+                     rows == "IxdaTix3809") // VCXO
             {
 
                 result = Parse_VCXO(partnumber);
@@ -149,6 +243,25 @@ namespace Wrapper.Core
                      rows == "IxdaTix3922") // DCXO
             {
                 result = Parse_DCXO(partnumber);
+            }
+            else if (rows == "IxdaTix3907") // DeviceAddress
+            {
+                result = Parse_DeviceAddress(partnumber);
+            }
+            else if (rows == "IxdaTix5000" ||
+                     rows == "IxdaTix5001" ||
+                     rows == "IxdaTix5002" ||
+                     rows == "IxdaTix5003" ||
+                     rows == "IxdaTix5004") // VCTCXO
+            {
+                result = Parse_VCTCXO(partnumber);
+            }
+            else if (rows == "IxdaTix8208" ||
+                     rows == "IxdaTix8209" ||
+                     rows == "IxdaTix8225" ||
+                     rows == "IxdaTix8256") // Pin
+            {
+                result = Parse_Pin(partnumber);
             }
 
             return result;

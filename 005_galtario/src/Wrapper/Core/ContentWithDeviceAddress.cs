@@ -384,7 +384,7 @@ namespace Wrapper.Core
         public override string GeneratePartNumber()
         {
             string pn = null;
-            pn = base.GeneratePartNumber();
+            pn = GeneratePartNumberPrefix();
             pn += SelectedPackageSize.Key +
                 SelectedFrequencyStability.Key +
                 SelectedDeviceAddress.Key +
