@@ -30,6 +30,7 @@ public class Part009DBHelperTests
         Assert.Equal("IxdaTix1576", content.Family);
         Assert.Equal(new[] { "E", "N" }, content.FeaturePin.Select(o => o.Key));
         Assert.True(content.SelectedFeaturePin.IsEmpty());
+        Assert.Equal(ParameterConverter.Get_PackageSize_Extended_List().Select(o => o.Key), content.PackageSize.Select(o => o.Key));
         Assert.Empty(content.ContentErrors);
     }
 

@@ -22,6 +22,7 @@ namespace _f65eb13a9f840b071553884c3f4ff2d9679ecf3b.Wrapper.Content
             base.Max = Convert.ToDecimal(2500);
             base.LenghtAfterDot = 6;
             Initialize();
+            PackageSize = ParameterConverter.Get_PackageSize_Extended_List();
         }
 
         public static IBehaviour GetObjectInstance()
