@@ -53,6 +53,20 @@ public static class Program
         foreach (string option in options)
         {
             string[] pair = option.Split(new[] { '=' }, 2);
+            if (pair[0] == "Frequency" && pair.Length == 2 && decimal.TryParse(pair[1], NumberStyles.Number, CultureInfo.InvariantCulture, out decimal frequency))
+            {
+                // As a host does after the frequency changes: the content filters its records again.
+                content.Frequency = frequency;
+                try
+                {
+                    content.FilterOptions();
+                }
+                catch (Exception ex)
+                {
+                    content.ContentErrors.Add(ex);
+                }
+                continue;
+            }
             PropertyInfo selected = content.GetType().GetProperty("Selected" + pair[0]);
             List<M_DeviceOption> entries = content.GetType().GetProperty(pair[0])?.GetValue(content) as List<M_DeviceOption>;
             M_DeviceOption choice = pair.Length == 2 ? entries?.FirstOrDefault(o => o.Key == pair[1]) : null;
