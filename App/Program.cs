@@ -91,6 +91,13 @@ public static class Program
         Console.WriteLine("All options alright: " + content.AllOptionsAreAlright());
         Console.WriteLine("Part number: " + content.GeneratePartNumber());
         Console.WriteLine("FP part number: " + content.FpPartNumber);
+
+        // The record the choices resolved to ("" while several are left), read by the CommonHelper
+        // of the part that holds the content's record type.
+        FieldInfo buffer = content.GetType().GetField("_buffer", BindingFlags.Instance | BindingFlags.NonPublic);
+        object recordId = typeof(ContentSkeleton).GetField("_currentDB_RecordID", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(content);
+        MethodInfo programParameters = buffer.FieldType.GetGenericArguments()[0].Assembly.GetType("Wrapper.Helpers.CommonHelper").GetMethod("GetProgramParametersString");
+        Console.WriteLine("Program parameters: " + programParameters.Invoke(null, new[] { buffer.GetValue(content), recordId }));
         return 0;
     }
 

@@ -44,6 +44,7 @@ public class AppTests
         Assert.Contains("No option FeaturePin=Q for IxdaTix8003.", output);
         Assert.Contains("  FeaturePin: E=Output Enable, S=Standby, N=No Connect  -> E", output);
         Assert.Contains("Part number: IxdaTix8003AC-13-33E-12.50000", output);
+        Assert.Contains("Program parameters: 8003:01", output);
 
         // A frequency of 8004's fixed list leaves its one record, whose single options are selected.
         (_, output) = Run("part", "IxdaTix8004", "Frequency=133.33", "SupplyVoltage=33", "FrequencyStability=2", "TemperatureRange=I", "DriveStrength=-", "PackageSize=1");
