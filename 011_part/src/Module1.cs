@@ -49,20 +49,14 @@ internal partial class Module1
     [FixedAddressValueType()]
     internal static int pa;
 
-    [DllImport("msvcp90", CallingConvention = CallingConvention.ThisCall, PreserveSig = true, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
-    public static unsafe extern std.j* aia(std.j* p0, std.j* p1);
+    public static unsafe partial std.j* aia(std.j* p0, std.j* p1);
 
-    [DllImport("msvcp90", CallingConvention = CallingConvention.ThisCall, PreserveSig = true, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
-    public static unsafe extern void aib(std.j* p0);
+    public static unsafe partial void aib(std.j* p0);
 
-    [DllImport("msvcp90", CallingConvention = CallingConvention.ThisCall, PreserveSig = true, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
-    public static unsafe extern sbyte* aic(std.j* p0);
+    public static unsafe partial sbyte* aic(std.j* p0);
 
     [DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -84,20 +78,16 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern void __CxxUnregisterExceptionObject(void* p0, int p1);
 
-    [DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
-    public static unsafe extern void delete(void* p0);
+    public static unsafe partial void delete(void* p0);
 
     [DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern int __CxxExceptionFilter(void* p0, void* p1, int p2, void* p3);
 
-    [DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
-    public static unsafe extern void aid(void* p0);
+    public static unsafe partial void aid(void* p0);
 
     [DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -124,20 +114,16 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern std.j* aia(std.j* p0, sbyte* p1);
 
-    [DllImport("msvcp90", CallingConvention = CallingConvention.ThisCall, PreserveSig = true, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
-    public static unsafe extern std.j* aig(std.j* p0, std.j* p1);
+    public static unsafe partial std.j* aig(std.j* p0, std.j* p1);
 
     [DllImport("msvcp90", CallingConvention = CallingConvention.ThisCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern std.j* aih(std.j* p0, sbyte p1);
 
-    [DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
-    public static unsafe extern void* @new(uint p0);
+    public static unsafe partial void* @new(uint p0);
 
     [DllImport("kernel32", CallingConvention = CallingConvention.StdCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -219,9 +205,8 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern void* SetupDiGetClassDevsA(_GUID* p0, sbyte* p1, HWND__* p2, uint p3);
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity()]
-    public static unsafe extern void* aii(uint p0);
+    public static unsafe partial void* aii(uint p0);
 
     [DllImport("msvcrt", CallingConvention = CallingConvention.ThisCall, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -315,10 +300,8 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity()]
     public static unsafe extern std.j* aio(std.j* p0, std.j* p1, uint p2, uint p3);
 
-    [DllImport("msvcp90", CallingConvention = CallingConvention.ThisCall, PreserveSig = true, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
-    public static unsafe extern void aip(std.j* p0, std.j* p1);
+    public static unsafe partial void aip(std.j* p0, std.j* p1);
 
     [DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -501,23 +484,13 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity()]
     public static extern int toupper(int p0);
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    [SuppressUnmanagedCodeSecurity()]
-    public static unsafe extern void* _getFiberPtrId();
-
     [DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern void _amsg_exit(int p0);
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity()]
-    public static extern void __security_init_cookie();
-
-    [DllImport("msvcm90", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity()]
-    public static extern void ajb(string p0, System.Exception p1);
+    public static partial void ajb(string p0, System.Exception p1);
 
     [DllImport("msvcm90", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -529,15 +502,11 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity()]
     public static extern void ajc();
 
-    [DllImport("msvcm90", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
-    public static extern void ajd(System.Exception p0, System.Exception p1);
+    public static partial void ajd(System.Exception p0, System.Exception p1);
 
-    [DllImport("msvcm90", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
-    public static extern void aje(EventHandler p0);
+    public static partial void aje(EventHandler p0);
 
     [DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]

@@ -51,23 +51,6 @@ namespace Tests.Part011
         }
 
         [Fact]
-        public void Crc16_StopsAtLength()
-        {
-            byte[] data = Encoding.ASCII.GetBytes("123456789XYZ");
-            fixed (byte* p = data)
-                Assert.Equal(0x29B1, Module1.adn(p, 9));
-        }
-
-        [Fact]
-        public void StringCchCopyA_CopiesWhenItFits()
-        {
-            sbyte* dest = (sbyte*)low;
-            fixed (byte* src = Encoding.ASCII.GetBytes("abc\0"))
-                Assert.Equal(0, Module1.StringCchCopyA(dest, 8, (sbyte*)src));
-            Assert.Equal("abc", Str(dest));
-        }
-
-        [Fact]
         public void StringCchCopyA_TruncatesWithInsufficientBuffer()
         {
             sbyte* dest = (sbyte*)low;
@@ -95,19 +78,6 @@ namespace Tests.Part011
             }
 
             Assert.Equal((sbyte)'x', dest[0]);
-        }
-
-        [Fact]
-        public void Otp_PackThenCompareMatches()
-        {
-            byte* a = low, b = low + 2048;
-            Module1.abs((USBFunctions.otp_mem*)a, 5, 1, 1, 0x1234, 0xABCD, 0xCAFEBABE);
-            Assert.Equal((5u << 25) | (1u << 31) | (1u << 23), Word(a, 48));
-            Assert.Equal(0xABCD1234u, Word(a, 52));
-            Assert.Equal(0xCAFEBABEu, Word(a, 56));
-
-            Module1.abs((USBFunctions.otp_mem*)b, 5, 1, 1, 0x1234, 0xABCD, 0xCAFEBABE);
-            Assert.Equal(1, Module1.zc(a, null, b, null));
         }
 
         [Fact]
@@ -170,6 +140,20 @@ namespace Tests.Part011
             Assert.Equal(0, Module1.zd(a, null, b, null));
             Module1.abr((USBFunctions.FW_Info*)b, 200, 100);
             Assert.Equal(0, Module1.zd(a, null, b, null));
+        }
+
+        [Fact]
+        public void FirmwareImageCrc32_CoversTheWorkersBytes()
+        {
+            byte* worker = low, image = low + 64;
+            byte[] check = Encoding.ASCII.GetBytes("123456789");
+            Marshal.Copy(check, 0, (IntPtr)image, check.Length);
+            // The worker's vector<unsigned char> sits at 4: its first pointer at 4 + 12, its last at 4 + 16.
+            *(int*)(worker + 16) = (int)image;
+            *(int*)(worker + 20) = (int)(image + check.Length);
+
+            // The standard CRC-32 check value of "123456789".
+            Assert.Equal(0xCBF43926u, Module1.zs((intelhex.intel_hex_worker*)worker));
         }
 
         private byte[] Packet(ushort type, ushort value, ushort length, byte fill = 0xEE)

@@ -1,7 +1,7 @@
 // Stand-in for the C runtime's C++/CLI start-up and shut-down helpers that part 011's Module1
 // calls (the native start-up state, the DllMain reasons, the per-domain flags and counters, the
 // encoded exit lists, the start-up lock held through a GCHandle, and the default-domain
-// initialise/uninitialise steps).
+// initialise/uninitialise steps, the module-load exceptions and the unload-handler registration).
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
@@ -111,6 +111,25 @@ internal partial class Module1
         }
 
         Marshal.FreeHGlobal((IntPtr)ptr);
+    }
+
+    // A failed load: the module-load exception with the message ahl recorded and its cause.
+    public static partial void ajb(string p0, Exception p1)
+    {
+        throw new System.IO.FileLoadException(p0, p1);
+    }
+
+    // Cleaning up after a failed load failed too: both causes go on together.
+    public static partial void ajd(Exception p0, Exception p1)
+    {
+        throw new AggregateException("The C++ module failed to clean up after it failed to load.\n", p0, p1);
+    }
+
+    // The unload handler runs when the domain unloads or the process exits, whichever comes first.
+    public static partial void aje(EventHandler p0)
+    {
+        AppDomain.CurrentDomain.DomainUnload += p0;
+        AppDomain.CurrentDomain.ProcessExit += p0;
     }
 
     // The start-up lock object, kept through a GCHandle in oz.
