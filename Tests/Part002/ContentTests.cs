@@ -24,6 +24,7 @@ public class Part002ContentTests
         yield return new object[] { (Func<IBehaviour>)IxdaTix3701Content.GetObjectInstance, "IxdaTix3701AI-22-25C-50.00000" };
         yield return new object[] { (Func<IBehaviour>)IxdaTix8003Content.GetObjectInstance, "IxdaTix8003AC-13-33S-12.50000" };
         yield return new object[] { (Func<IBehaviour>)IxdaTix8503Content.GetObjectInstance, "IxdaTix8503AI-82-18N-0.500000" };
+        yield return new object[] { (Func<IBehaviour>)IxdaTix8004Content.GetObjectInstance, "IxdaTix8004AI-12-25E-133.33000" };
         yield return new object[] { (Func<IBehaviour>)IxdaTix8033Content.GetObjectInstance, "IxdaTix8033AI-11-25B-100.00000" };
     }
 
@@ -32,10 +33,23 @@ public class Part002ContentTests
     public void ValidPartNumberParsesAndGeneratesTheSameString(Func<IBehaviour> instance, string partNumber)
     {
         BaseContent content = Fresh<BaseContent>(instance());
-        content.Parse(partNumber);
+        var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+        try
+        {
+            // The point stays the decimal mark where the machine's culture writes a comma.
+            foreach (string name in new[] { "en-US", "de-DE" })
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(name);
+                content.Parse(partNumber);
 
-        Assert.Empty(content.ContentErrors);
-        Assert.Equal(partNumber, content.GeneratePartNumber());
+                Assert.Empty(content.ContentErrors);
+                Assert.Equal(partNumber, content.GeneratePartNumber());
+            }
+        }
+        finally
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+        }
     }
 
     [Fact]

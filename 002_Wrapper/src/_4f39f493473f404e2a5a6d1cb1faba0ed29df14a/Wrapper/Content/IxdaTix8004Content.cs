@@ -183,9 +183,9 @@ namespace _4f39f493473f404e2a5a6d1cb1faba0ed29df14a.Wrapper.Content
             {
                 string stringFrequency = parameter[ParameterName.Frequency];
 
-                // Convert.ToDecimal without a culture follows the current thread culture, so the
-                // decimal separator it expects depends on the machine's settings.
-                this.Frequency = Convert.ToDecimal(stringFrequency); ;
+                // Read with the en-US culture, the one GeneratePartNumber writes it with, so a
+                // point is the decimal separator whatever the machine's settings.
+                this.Frequency = Convert.ToDecimal(stringFrequency, System.Globalization.CultureInfo.GetCultureInfo("en-US")); ;
                 // A zero frequency counts as invalid in the same way as text that cannot be
                 // converted.
                 if (this.Frequency == 0) throw new Exception("Invalid Frequency");

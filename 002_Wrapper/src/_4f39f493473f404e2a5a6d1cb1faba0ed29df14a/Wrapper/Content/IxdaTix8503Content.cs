@@ -191,9 +191,9 @@ namespace _4f39f493473f404e2a5a6d1cb1faba0ed29df14a.Wrapper.Content
             {
                 string stringFrequency = parameter[ParameterName.Frequency];
 
-                // No culture is given, so the current thread culture sets the decimal separator;
-                // unlike ContentWithFS, a comma is not changed to a point first.
-                this.Frequency = Convert.ToDecimal(stringFrequency); ;
+                // Read with the en-US culture, the one GeneratePartNumber writes it with, so a
+                // point is the decimal separator whatever the machine's settings.
+                this.Frequency = Convert.ToDecimal(stringFrequency, CultureInfo.GetCultureInfo("en-US")); ;
                 // A zero frequency is reported in the same way as a parse failure.
                 if (this.Frequency == 0) throw new Exception("Invalid Frequency");
 
