@@ -31,6 +31,8 @@ public class Part003ContentTests
     [Fact]
     public void AFamilyCodeGivesTheContentWithoutParsing()
     {
+        // The family code clears what an earlier part number selected, VCMO included.
+        DBHelper.AutoDetection("IxdaTix3921AI-1D2125N0100.000000");
         ContentDCXO content = (ContentDCXO)DBHelper.AutoDetection("IxdaTix3921");
 
         Assert.Equal("IxdaTix3921", content.Family);
