@@ -62,6 +62,11 @@ public class Part006ContentTests
         content.SelectedFeaturePin = content.FeaturePin.Single(o => o.Key == "E");
         Assert.Empty(content.ContentErrors);
         Assert.Equal("H", content.SelectedSpreadType.Key);
+
+        // The package size narrows the records too: only 9005-2 offers package 7.
+        content = Fresh(IxdaTix9005Content.GetObjectInstance());
+        content.SelectedPackageSize = content.PackageSize.Single(o => o.Key == "7");
+        Assert.Equal("18", content.SelectedSupplyVoltage.Key);
     }
 
     [Fact]
@@ -76,6 +81,10 @@ public class Part006ContentTests
         content.SelectedSpreadType = content.SpreadType.First(o => o.Key == "-");
         Assert.Equal("±0.125%", content.SpreadOption[1].Value);
         Assert.True(content.SpreadOption[0].IsEnabled);
+
+        // A parsed down spread type takes its spread option from the down spread table.
+        content.Parse("IxdaTix9025AC-23D18DB25.125000");
+        Assert.Equal("-0.50", content.SelectedSpreadOption.Value);
     }
 
     [Fact]

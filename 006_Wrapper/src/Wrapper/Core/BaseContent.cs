@@ -397,10 +397,10 @@ namespace Wrapper.Core
             {
                 for (int j = 0; j < result_list.Count - 1; j++)
                 {
-                    // Bubble sort by numeric value, so "10" comes after "9". The parse uses the
-                    // current culture, unlike the en-US parse used elsewhere.
-                    decimal firstFreq = Convert.ToDecimal(result_list[j]);
-                    if (Convert.ToDecimal(result_list[j + 1]) < firstFreq)
+                    // Bubble sort by numeric value, so "10" comes after "9". The parse uses
+                    // en-US, as elsewhere, since the records write a point.
+                    decimal firstFreq = Convert.ToDecimal(result_list[j], CultureInfo.GetCultureInfo("en-US"));
+                    if (Convert.ToDecimal(result_list[j + 1], CultureInfo.GetCultureInfo("en-US")) < firstFreq)
                     {
                         string swap = result_list[j];
                         result_list[j] = result_list[j + 1];

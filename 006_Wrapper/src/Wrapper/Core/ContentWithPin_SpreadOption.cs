@@ -120,6 +120,7 @@ namespace Wrapper.Core
             CoreFunctions.AddToFiltringCheck(filtList, SelectedRevisionLetter, BufferPropertyNames.RevisionLetter);
             CoreFunctions.AddToFiltringCheck(filtList, SelectedSupplyVoltage, BufferPropertyNames.Voltage);
             CoreFunctions.AddToFiltringCheck(filtList, SelectedFeaturePin, BufferPropertyNames.FeaturePin);
+            CoreFunctions.AddToFiltringCheck(filtList, SelectedPackageSize, BufferPropertyNames.PackageSize);
             CoreFunctions.AddToFiltringCheck(filtList, SelectedSpreadOption, BufferPropertyNames.SpreadOption);
             CoreFunctions.AddToFiltringCheck(filtList, SelectedTemperatureRange, BufferPropertyNames.TemperatureRange);
             CoreFunctions.AddToFiltringCheck(filtList, SelectedDriveStrength, BufferPropertyNames.DriveStrength);

@@ -73,14 +73,14 @@ namespace Wrapper.Core
 
             for (int i = 0; i < _buffer.Count; i++)
             {
-                // Spread type conversion is given the Family here, but the parse and single-record
-                // paths call the overload without it.
+                // Spread type conversion is given the Family here, as in the parse and single-record
+                // paths.
                 CoreFunctions.TryAddToFilteredCollection(filtLstSpreadType, ParameterConverter.ConvertSpreadType(_buffer[i].SpreadTypeList, Family));
                 CoreFunctions.TryAddToFilteredCollection(filtLstSpreadOption, ParameterConverter.ConvertSpreadOption(_buffer[i].SpreadOptionList));
             }
 
             // filling the final lits
-            SpreadType = CoreFunctions.RemoveExtraElements(ParameterConverter.Get_SpreadType_List(), filtLstSpreadType);
+            SpreadType = CoreFunctions.RemoveExtraElements(ParameterConverter.Get_SpreadType_List(Family), filtLstSpreadType);
             // This replaces the spread option list that the base SetOptionLists just built.
             SpreadOption = CoreFunctions.RemoveExtraElements(ParameterConverter.Get_SpreadOption_List_CS(), filtLstSpreadOption);
         }
@@ -106,6 +106,7 @@ namespace Wrapper.Core
             CoreFunctions.AddToFiltringCheck(filtList, SelectedSpreadOption, BufferPropertyNames.SpreadOption);
             CoreFunctions.AddToFiltringCheck(filtList, SelectedSpreadType, BufferPropertyNames.SpreadType);
             CoreFunctions.AddToFiltringCheck(filtList, SelectedFeaturePin, BufferPropertyNames.FeaturePin);
+            CoreFunctions.AddToFiltringCheck(filtList, SelectedPackageSize, BufferPropertyNames.PackageSize);
             CoreFunctions.AddToFiltringCheck(filtList, SelectedDriveStrength, BufferPropertyNames.DriveStrength);
             CoreFunctions.AddToFiltringCheck(filtList, SelectedTemperatureRange, BufferPropertyNames.TemperatureRange);
 
@@ -165,7 +166,7 @@ namespace Wrapper.Core
             // key.
             if (dbRecord.SpreadTypeList.Count == 1)
             {
-                _selectedSpreadType = ParameterConverter.ConvertSpreadType(dbRecord.SpreadTypeList[0]);
+                _selectedSpreadType = ParameterConverter.ConvertSpreadType(dbRecord.SpreadTypeList[0], Family);
 
                 _selectedSpreadType.IsEnabled = true;
                 NotifyPropertyChanged("SelectedSpreadType");
@@ -292,9 +293,9 @@ namespace Wrapper.Core
             }
             try
             {
-                // The spread type is parsed before the spread option, but the spread option always
-                // uses the standard converter, even for down spread types.
-                _selectedSpreadType = ParameterConverter.ConvertSpreadType(partnumberParameters[ParameterName.SpreadType]);
+                // The spread type is parsed before the spread option, whose converter depends on
+                // it: a down spread type takes the down spread table.
+                _selectedSpreadType = ParameterConverter.ConvertSpreadType(partnumberParameters[ParameterName.SpreadType], Family);
                 NotifyPropertyChanged("SelectedSpreadType");
             }
             catch (Exception ex)
@@ -303,7 +304,10 @@ namespace Wrapper.Core
             }
             try
             {
-                _selectedSpreadOption = ParameterConverter.ConvertSpreadOption(partnumberParameters[ParameterName.SpreadOption]);
+                if ((SelectedSpreadType.Key == "D") || (SelectedSpreadType.Key == "G") || (SelectedSpreadType.Key == "Q"))
+                    _selectedSpreadOption = ParameterConverter.ConvertSpreadOption_DS(partnumberParameters[ParameterName.SpreadOption]);
+                else
+                    _selectedSpreadOption = ParameterConverter.ConvertSpreadOption(partnumberParameters[ParameterName.SpreadOption]);
                 NotifyPropertyChanged("SelectedSpreadOption");
             }
             catch (Exception ex)

@@ -464,14 +464,14 @@ namespace Wrapper.Core
         }
 
         /// <summary>
-        /// Builds the IxdaTix9025-style list only when nothing is cached yet. Otherwise it returns
-        /// whatever list is cached, which may have been built for another family by the overload
-        /// above.
+        /// Builds the IxdaTix9025-style list, the one for no family, when nothing is cached yet or
+        /// the cached list was built for a family by the overload above.
         /// </summary>
         public static List<M_DeviceOption> Get_SpreadType_List()
         {
-            if (SpreadType_List == null)
+            if (SpreadType_List == null || lastFamily != null)
             {
+                lastFamily = null;
                 SpreadType_List = new List<M_DeviceOption>();
                 SpreadType_List.Add(new M_DeviceOption("-", "Center Spread & Triangular/No spread"));
                 SpreadType_List.Add(new M_DeviceOption("H", "Center Spread & Hershey Kiss"));
