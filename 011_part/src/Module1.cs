@@ -632,7 +632,7 @@ internal partial class Module1
     /// <summary>
     /// Sends 64 bytes from OutBuf as one 65-byte report. fm[0] is the report ID 0, followed by the
     /// 64 payload bytes. OutBuf must therefore hold at least 64 readable bytes, even when the
-    /// command is shorter, as in aeb and aec. fm must already be allocated by qd.
+    /// command is shorter: aeb and aec zero-pad theirs. fm must already be allocated by qd.
     /// </summary>
     internal static unsafe int qi(byte* OutBuf)
     {
@@ -2632,7 +2632,9 @@ internal partial class Module1
     internal static unsafe uint aeb(_ProgCom_GetFWVersion_Response* fWVersion)
     {
         byte* ptr;
-        byte* ptr2 = (byte*)aii(2u);
+        // qi sends 64 bytes: the two-byte request is zero-padded to that.
+        byte* ptr2 = (byte*)aii(64u);
+        memset(ptr2, 0, 64u);
         *(byte*)ptr2 = 64;
         *((byte*)ptr2 + 1) = 1;
         _FWVersionOldFormat* ptr3;
@@ -2680,14 +2682,16 @@ internal partial class Module1
 
     internal static unsafe uint aec()
     {
-        byte* ptr = (byte*)aii(4u);
+        byte* ptr = (byte*)aii(64u);
+        memset(ptr, 0, 64u);
         *(byte*)ptr = 85;
         *((byte*)ptr + 1) = unchecked((byte)250);
         *((byte*)ptr + 2) = 85;
         *((byte*)ptr + 3) = unchecked((byte)250);
         uint num = (uint)qi(ptr);
         aid((void*)ptr);
-        uint result = 128u;
+        // A failed send returns 0x03000000, as in aeb.
+        uint result = num == 0 ? 50331648u : 128u;
         return result;
     }
 
