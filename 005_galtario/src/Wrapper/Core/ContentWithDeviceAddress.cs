@@ -308,20 +308,6 @@ namespace Wrapper.Core
 
             #endregion VCMO
 
-            #region DeviceAddress
-
-            try
-            {
-                _selectedDeviceAddress = ParameterConverter.ConvertDeviceAddress(values[ParameterName.DeviceAddress]);
-                NotifyPropertyChanged(GuiText.SelectedDeviceAddress);
-            }
-            catch (Exception error)
-            {
-                ContentErrors.Add(error);
-            }
-
-            #endregion DeviceAddress
-
             #region DividerBeforeFrequency
 
             // The separator before the frequency must be exactly "-".
