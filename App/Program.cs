@@ -142,7 +142,16 @@ public static class Program
 
     static int Firmware(string file, string folder)
     {
-        BaseFWFile firmware = Deserializer.Deserialize(file, Path.Combine(folder, "tmc_mcu.bin"), Path.Combine(folder, "tmc_fpga.bin"), Path.Combine(folder, "tm_mcu.bin"), true);
+        BaseFWFile firmware;
+        try
+        {
+            firmware = Deserializer.Deserialize(file, Path.Combine(folder, "tmc_mcu.bin"), Path.Combine(folder, "tmc_fpga.bin"), Path.Combine(folder, "tm_mcu.bin"), true);
+        }
+        catch (Exception ex)
+        {
+            Console.WriteLine(ex.Message);
+            return 1;
+        }
         if (firmware == null)
         {
             Console.WriteLine("Unknown firmware file format.");

@@ -135,12 +135,11 @@ namespace FirmwareFileFormat
                         sw_2.Write(((FirmwareFile)bsf).FirmwareFPGA);
                     }
 
-                // Any exception in this block, including a failure writing the output files, is
-                // swallowed and the next layout is tried, so an unwritable path can make a valid
-                // file return null.
+                // Only a file this layout cannot read makes the next layout be tried; a failure
+                // writing the output files of a file it has read goes to the caller.
                 return (FirmwareFile)bsf;
             }
-            catch (Exception) { }
+            catch (Exception) when (bsf == null) { }
             // Прошивка класса TMC версии 2
             try
             {
@@ -161,7 +160,7 @@ namespace FirmwareFileFormat
 
                 return (TMC_version_2)bsf;
             }
-            catch (Exception) { }
+            catch (Exception) when (bsf == null) { }
             // Прошивка класса ТМ
             try
             {
@@ -180,9 +179,9 @@ namespace FirmwareFileFormat
 
                 return (TM_version_1)bsf;
             }
-            catch (Exception) { }
+            catch (Exception) when (bsf == null) { }
 
-            // Reached only when all three attempts threw; callers must handle null.
+            // Reached only when no layout could read the file; callers must handle null.
             return null;
         }
     }
